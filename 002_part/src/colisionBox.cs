@@ -288,18 +288,21 @@ public class colisionBox : MonoBehaviour {
 							Destroy(robafavesMove);
 							audio.PlayOneShot(gloriaAudio);
 							isRobafaves = false;
+							numberRobafaves = 0;
 							totalPoints+= 2000;
 						}
 						if((hit.collider.name as string).Equals("farras")){
 							Destroy(farrasMove);
 							audio.PlayOneShot(farrasAudio);
 							isFarras = false;
+							numberFarras = 0;
 							totalPoints+= 1500;
 						}
 						if((hit.collider.name as string).Equals("diana")){
 							Destroy(dianaMove);
 							audio.PlayOneShot(dianaAudio);
 							isDiana = false;
+							numberDiana = 0;
 							totalPoints+= 1500;
 						}
 						
