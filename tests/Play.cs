@@ -47,7 +47,7 @@ static class Play
 		return found == null ? null : found[2] + " " + found[3];
 	}
 
-	public static string Tap(string name) { return Run("tap " + Place(name)); }
+	public static string Tap(string name) { return Run("tap " + (Place(name) ?? throw new Exception(name + " is not there"))); }
 
 	// Keeps the rockets tapped, a second apart, for the seconds given or until the named object is there.
 	public static void Keep(int seconds, string name = null)
