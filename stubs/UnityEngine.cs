@@ -296,17 +296,13 @@ namespace UnityEngine
 		public static void LoadLevel(string name) { levelToLoad = name; }
 
 		// One frame: Start before a script's first Update, then Update and OnGUI; a level asked for
-		// loads at the frame's end, when every object goes.
+		// loads at the frame's end, when every object goes, and its scripts start as it is built.
 		public static void RunFrame()
 		{
-			List<MonoBehaviour> behaviours = GameObject.scene.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+			List<MonoBehaviour> behaviours = Behaviours();
 			foreach (MonoBehaviour behaviour in behaviours.Where(b => !b.destroyed))
 			{
-				if (!behaviour.started)
-				{
-					behaviour.started = true;
-					behaviour.Send("Start");
-				}
+				Begin(behaviour);
 				if (!behaviour.destroyed)
 					behaviour.Send("Update");
 			}
@@ -320,6 +316,20 @@ namespace UnityEngine
 			foreach (GameObject gameObject in GameObject.scene.ToList())
 				Object.Destroy(gameObject);
 			buildScene(name);
+			Behaviours().ForEach(Begin);
+		}
+
+		static List<MonoBehaviour> Behaviours()
+		{
+			return GameObject.scene.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+		}
+
+		static void Begin(MonoBehaviour behaviour)
+		{
+			if (behaviour.started)
+				return;
+			behaviour.started = true;
+			behaviour.Send("Start");
 		}
 	}
 }
