@@ -9,14 +9,15 @@ using System.Text.RegularExpressions;
 
 static class Play
 {
-	// All printed since Start.
+	// All printed since Start, and the engine's log (Debug.Log).
 	static string log;
+	public static StringWriter playerLog;
 
 	// Seeds the engine's Random, so that every run plays the same.
 	public static void Start(int seed = 1, int width = 800, int height = 480)
 	{
 		UnityEngine.Random.generator = new Random(seed);
-		Console.SetError(TextWriter.Null);
+		Console.SetError(playerLog = new StringWriter());
 		log = "";
 		Console.SetOut(TextWriter.Null);
 		Program.Start(width, height);

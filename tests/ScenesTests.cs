@@ -10,6 +10,8 @@ public class ScenesTests
 		Assert.Contains("texture 200,120,400,240 dolores_high", first);
 		Assert.DoesNotContain("scene Home", first);
 		Assert.Equal(1, Play.Count(Play.Run("wait 3"), "scene Home"));
+		Assert.Contains("ChartBoost init", Play.playerLog.ToString());
+		Assert.Contains("ChartBoost onStart", Play.playerLog.ToString());
 	}
 
 	[Fact]
@@ -17,6 +19,7 @@ public class ScenesTests
 	{
 		Play.Start();
 		Assert.Contains("label 0,380,800,100 Toca la pantalla", Play.Run("wait 4"));
+		Assert.Contains("ChartBoost showInterstitial", Play.playerLog.ToString());
 		Assert.Contains("scene Tutorial", Play.Run("tap 10 470"));
 	}
 
