@@ -60,7 +60,10 @@ namespace UnityEngine
 		// Runs the script's constructor, then Awake and OnEnable at once.
 		public T AddComponent<T>() where T : Component, new()
 		{
-			T component = new T();
+			Screen.inConstructor = true;
+			T component;
+			try { component = new T(); }
+			finally { Screen.inConstructor = false; }
 			component.gameObject = this;
 			components.Add(component);
 			(component as MonoBehaviour)?.Send("Awake");
@@ -247,7 +250,18 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width = 800, height = 480;
+		// As in the engine, a script's constructor may not read the screen size; Awake and Start can.
+		public static bool inConstructor;
+		static int screenWidth = 800, screenHeight = 480;
+		public static int width { get { return Read(screenWidth); } set { screenWidth = value; } }
+		public static int height { get { return Read(screenHeight); } set { screenHeight = value; } }
+
+		static int Read(int size)
+		{
+			if (inConstructor)
+				throw new InvalidOperationException("Screen is read in a script's constructor; read it in Awake or Start");
+			return size;
+		}
 	}
 
 	public static class Time

@@ -20,10 +20,10 @@ public class Menu : MonoBehaviour
 	
 	private string texto;
 	/// <summary>
-	/// Screen size is read once, when the component is built, so later resolution changes are not
+	/// Screen size is read once, when the component wakes, so later resolution changes are not
 	/// picked up.
 	/// </summary>
-	public Menu()
+	void Awake()
     {
 		//MEDIDAS DE PANTALLA
 		width = Screen.width; height = Screen.height; 

@@ -17,7 +17,7 @@ public class Tutorial : MonoBehaviour {
 	private int stateTutorial;
 	private float timerTutorial;
 	
-	public Tutorial(){
+	void Awake(){
 		width = Screen.width; 
 		height = Screen.height;
 	}

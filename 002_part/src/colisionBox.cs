@@ -103,7 +103,7 @@ public class colisionBox : MonoBehaviour {
 	
 	
 	// Use this for initialization
-	public colisionBox(){
+	void Awake(){
 		petardosActivos = new ArrayList();
 		width = Screen.width; height = Screen.height;
 		capgrossos = new ArrayList();

@@ -9,7 +9,7 @@ public class splash : MonoBehaviour
    
     private bool isFinish;
 	
-	public splash()
+	void Awake()
     {
 		//CAPTURA MEDIDAS DE PANTALLA
        width = Screen.width; height = Screen.height; 
