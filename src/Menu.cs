@@ -33,12 +33,12 @@ public class Menu : MonoBehaviour
 	void Start () {
 		//CARGAR TODAS LAS IMAGENES
 		ChartBoostAndroid.showInterstitial(null);
-		boxPopUp	= (Texture2D) Resources.Load("Elementos/PopUp") as Texture2D;
-		gloria 		= (Texture2D) Resources.Load("Elementos/gloriaALesSantes") as Texture2D;
-		buttonMenu	= (Texture2D) Resources.Load("Elementos/pauseButtonHome") as Texture2D;
-		buttonReplay	= (Texture2D) Resources.Load("Elementos/Boton-replay") as Texture2D;
-		buttonRankin	= (Texture2D) Resources.Load("Elementos/Boton-rank") as Texture2D;
-		contador		= (Texture2D) Resources.Load("Elementos/Contador") as Texture2D;
+		boxPopUp	= (Texture2D) Resources.Load("Elementos/PopUp");
+		gloria 		= (Texture2D) Resources.Load("Elementos/gloriaALesSantes");
+		buttonMenu	= (Texture2D) Resources.Load("Elementos/pauseButtonHome");
+		buttonReplay	= (Texture2D) Resources.Load("Elementos/Boton-replay");
+		buttonRankin	= (Texture2D) Resources.Load("Elementos/Boton-rank");
+		contador		= (Texture2D) Resources.Load("Elementos/Contador");
 		
 		skinPunts =(GUISkin) Resources.Load("GUISkin/PuntosColles");
 		

@@ -25,12 +25,12 @@ public class Tutorial : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		background = (Texture2D) Resources.Load("splash/menuFondo") as Texture2D;
+		background = (Texture2D) Resources.Load("splash/menuFondo");
 		
-		buttonTutorial1	= (Texture2D) Resources.Load("tutorial/tutorial1") as Texture2D;
-		buttonTutorial2	= (Texture2D) Resources.Load("tutorial/tutorial2") as Texture2D;
-		buttonTutorial3	= (Texture2D) Resources.Load("tutorial/tutorial3") as Texture2D;
-		buttonTutorial4	= (Texture2D) Resources.Load("tutorial/tutorial4") as Texture2D;
+		buttonTutorial1	= (Texture2D) Resources.Load("tutorial/tutorial1");
+		buttonTutorial2	= (Texture2D) Resources.Load("tutorial/tutorial2");
+		buttonTutorial3	= (Texture2D) Resources.Load("tutorial/tutorial3");
+		buttonTutorial4	= (Texture2D) Resources.Load("tutorial/tutorial4");
 		
 		// A screen 320 pixels high swaps in the small skin, replacing the one set in the
 		// Inspector.

@@ -115,14 +115,14 @@ public class colisionBox : MonoBehaviour {
 		// remain.
 		timerPrueba = 142;
 		
-		buttonPause	= (Texture2D) Resources.Load("Elementos/Pausa") as Texture2D;
-		boxPopUp	= (Texture2D) Resources.Load("Elementos/PopUp") as Texture2D;
-		gloria 		= (Texture2D) Resources.Load("Elementos/gloriaALesSantes") as Texture2D;
+		buttonPause	= (Texture2D) Resources.Load("Elementos/Pausa");
+		boxPopUp	= (Texture2D) Resources.Load("Elementos/PopUp");
+		gloria 		= (Texture2D) Resources.Load("Elementos/gloriaALesSantes");
 		
 		if(GameStaticValues.MY_COLOR == GameStaticValues.COLOR_BLUE)
-				lifeTexture =  (Texture2D) Resources.Load("Elementos/panueloVidaAzul") as Texture2D;
+				lifeTexture =  (Texture2D) Resources.Load("Elementos/panueloVidaAzul");
 		else
-				lifeTexture =  (Texture2D) Resources.Load("Elementos/panueloVidaBlanca") as Texture2D;
+				lifeTexture =  (Texture2D) Resources.Load("Elementos/panueloVidaBlanca");
 		float algo = Random.Range(0, 70);
 		Debug.Log (algo);
 		// The integer overload of Random.Range excludes the upper bound, so this gives 0 to 7.
@@ -284,21 +284,21 @@ public class colisionBox : MonoBehaviour {
 						Debug.Log ("VICTORIA");
 						// Figures are matched by the names given when they spawned. Renaming a
 						// spawned object breaks this check.
-						if((hit.collider.name as string).Equals("robafaves")){
+						if(hit.collider.name.Equals("robafaves")){
 							Destroy(robafavesMove);
 							audio.PlayOneShot(gloriaAudio);
 							isRobafaves = false;
 							numberRobafaves = 0;
 							totalPoints+= 2000;
 						}
-						if((hit.collider.name as string).Equals("farras")){
+						if(hit.collider.name.Equals("farras")){
 							Destroy(farrasMove);
 							audio.PlayOneShot(farrasAudio);
 							isFarras = false;
 							numberFarras = 0;
 							totalPoints+= 1500;
 						}
-						if((hit.collider.name as string).Equals("diana")){
+						if(hit.collider.name.Equals("diana")){
 							Destroy(dianaMove);
 							audio.PlayOneShot(dianaAudio);
 							isDiana = false;
@@ -306,7 +306,7 @@ public class colisionBox : MonoBehaviour {
 							totalPoints+= 1500;
 						}
 						
-						else if((hit.collider.name as string).Equals("diable")){
+						else if(hit.collider.name.Equals("diable")){
 							Vector3 ultimaPosicio = diableMove.transform.position;
 							Destroy(diableMove);
 							diableMove = (GameObject)Instantiate (diableFire);
@@ -318,7 +318,7 @@ public class colisionBox : MonoBehaviour {
 							numberDiable = 0;
 							totalPoints+=1500;
 						} 
-						else if((hit.collider.name as string).Equals("capgros_"+numberCapgros)
+						else if(hit.collider.name.Equals("capgros_"+numberCapgros)
 							&& 	!(timerCapgros <= 0.5f) && !isCapgrosFinish){
 							Vector3 ultimaPosicio = (capgrossos[numberCapgros] as GameObject).transform.position;
 							GameObject temp = null;
@@ -327,15 +327,15 @@ public class colisionBox : MonoBehaviour {
 							if(numberCapgros <3){
 								temp = (GameObject)Instantiate (capgros);
 								temp.transform.position = ultimaPosicio;
-								temp.transform.position = new Vector3(temp.transform.position.x,temp.transform.position.y +5,temp.transform.position.z);;
+								temp.transform.position = new Vector3(temp.transform.position.x,temp.transform.position.y +5,temp.transform.position.z);
 								iTween.RotateBy(temp,iTween.Hash("y",0.03f,"time",1,"easeType","easeInOutBack","loopType","pingPong"));
 								audio.PlayOneShot (uepAudio);
 							}
 							else{
 								temp= (GameObject)Instantiate(capgrosBandera);
 								temp.transform.position = ultimaPosicio;
-								temp.transform.position = new Vector3(temp.transform.position.x,temp.transform.position.y +6,temp.transform.position.z);;
-								temp.transform.position = new Vector3(temp.transform.position.x-2.5f,temp.transform.position.y,temp.transform.position.z);;
+								temp.transform.position = new Vector3(temp.transform.position.x,temp.transform.position.y +6,temp.transform.position.z);
+								temp.transform.position = new Vector3(temp.transform.position.x-2.5f,temp.transform.position.y,temp.transform.position.z);
 								iTween.MoveTo(temp,iTween.Hash("y",4,"time",0.5f,"easeType","easeInOutBack","loopType","pingPong"));
 								isCapgrosFinish = true;
 								audio.PlayOneShot (viscaAudio);
@@ -426,7 +426,7 @@ public class colisionBox : MonoBehaviour {
 	//FUNCIO APLICADA SI LLEGEIX FINAL DE RECERCA I SORTIM TOT EL RECORREGUT
 	public void Teleport(GameObject objPorter)
 	{
-		Debug.Log ("Teleported.. "+ objPorter.name.ToString()); 	
+		Debug.Log ("Teleported.. "+ objPorter.name); 	
 		for (int i = 0; i < petardosActivos.Count; i++){
 			string prueba = petardosActivos[i].ToString();
 			
@@ -449,7 +449,7 @@ public class colisionBox : MonoBehaviour {
 	//FAVES!
 	public void faves(GameObject objPorter)
 	{
-		if((objPorter.name as string).Equals("robafaves")){
+		if(objPorter.name.Equals("robafaves")){
 			if(isRobafaves){
 				// Each ping-pong leg ends with one call here. The first call is counted and the
 				// second removes the figure and resets the spawn chance.
@@ -463,7 +463,7 @@ public class colisionBox : MonoBehaviour {
 				}
 			}
 		} 
-		else if((objPorter.name as string).Equals("farras")){
+		else if(objPorter.name.Equals("farras")){
 			if(isFarras){
 				if(numberFarras == 0)
 					numberFarras++;
@@ -475,7 +475,7 @@ public class colisionBox : MonoBehaviour {
 				}
 			}
 		}
-		else if((objPorter.name as string).Equals("diana")){
+		else if(objPorter.name.Equals("diana")){
 			if(isDiana){
 				if(numberDiana == 0)
 					numberDiana++;

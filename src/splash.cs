@@ -21,7 +21,7 @@ public class splash : MonoBehaviour
 		
 		ChartBoostAndroid.onStart();
 		//CARREGAMOS LA IMATGE DEL SPLASH
-        background = (Texture2D) Resources.Load("splash/dolores_high") as Texture2D;
+        background = (Texture2D) Resources.Load("splash/dolores_high");
     }
     void Update()
     {
@@ -43,7 +43,7 @@ public class splash : MonoBehaviour
     void OnGUI()
     {
 		// AREA DE GUI PARA PINTAR
-        GUI.DrawTexture(new Rect ((float)(width/4),(float)(height/4),(float)(width/2),(float)(height/2)),background, ScaleMode.StretchToFill);
+        GUI.DrawTexture(new Rect (width/4,height/4,width/2,height/2),background, ScaleMode.StretchToFill);
 
 	}
 
