@@ -123,8 +123,7 @@ public class colisionBox : MonoBehaviour {
 				lifeTexture =  (Texture2D) Resources.Load("Elementos/panueloVidaAzul");
 		else
 				lifeTexture =  (Texture2D) Resources.Load("Elementos/panueloVidaBlanca");
-		float algo = Random.Range(0, 70);
-		Debug.Log (algo);
+		Debug.Log (Random.Range(0, 70));
 		// The integer overload of Random.Range excludes the upper bound, so this gives 0 to 7.
 		numRafagaActual = Random.Range (0, 8);
 		//puntuació actual del joc
@@ -265,9 +264,7 @@ public class colisionBox : MonoBehaviour {
 					if (tagObject.Equals ("pim")) {
 						//COMPROVEM SI HEM TOCAT EL PRIMER PETARD DE LA PILA
 						for (int i = 0; i < petardosActivos.Count; i++){
-							string prueba = petardosActivos[i].ToString();
-							string prueba2 = hit.collider.name;
-							if (hit.collider.name.IndexOf(prueba) != 0) {
+							if (hit.collider.name.IndexOf(petardosActivos[i].ToString()) != 0) {
 								//ESBORREM EL PETARD DE LA ESCENA
 								Destroy (petardosActivos[0] as GameObject);
 								//EL REMOVEM DE LA LISTA
@@ -428,9 +425,7 @@ public class colisionBox : MonoBehaviour {
 	{
 		Debug.Log ("Teleported.. "+ objPorter.name); 	
 		for (int i = 0; i < petardosActivos.Count; i++){
-			string prueba = petardosActivos[i].ToString();
-			
-			if (objPorter.name.IndexOf(prueba) != 0) {
+			if (objPorter.name.IndexOf(petardosActivos[i].ToString()) != 0) {
 				//EL REMOVEM
 				Destroy (petardosActivos[i] as GameObject);
 				//EL REMOVEM DE LA LISTA
