@@ -44,7 +44,7 @@ public class Menu : MonoBehaviour
 		
 		// Example: 500 points with a best bonus of 6 gives 500 + 20*6 = 620. The result is local
 		// and is not used after this line.
-		int leonesPiedras = GameStaticValues.puntosTotales + 20*GameStaticValues.bonoMax;
+		int puntosConBono = GameStaticValues.puntosTotales + 20*GameStaticValues.bonoMax;
 	}
 	
 	// Update is called once per frame

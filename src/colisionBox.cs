@@ -72,8 +72,8 @@ public class colisionBox : MonoBehaviour {
 	
 	//PUNTOS DEL PARTIDO 
 	private int totalPoints, bonusPoints;
-	private float randomFloat;
-	private float timerPrueba;
+	private float spawnChance;
+	private float timerPartido;
 	
 	//ROBA FAVES
 	private bool isRobafaves;
@@ -82,7 +82,7 @@ public class colisionBox : MonoBehaviour {
 	//DIABLE
 	private bool isDiable;
 	private bool isDiableOnFire;
-	private float numberDiable;
+	private float timerDiable;
 	
 	//FARRAS
 	private bool isFarras;
@@ -110,10 +110,10 @@ public class colisionBox : MonoBehaviour {
 	}
 
 	void Start () {
-		randomFloat = 0;
+		spawnChance = 0;
 		// Round time in seconds. When it drops below zero the game over scene loads whatever lives
 		// remain.
-		timerPrueba = 142;
+		timerPartido = 142;
 		
 		buttonPause	= (Texture2D) Resources.Load("Elementos/Pausa");
 		boxPopUp	= (Texture2D) Resources.Load("Elementos/PopUp");
@@ -144,15 +144,15 @@ public class colisionBox : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		timerPrueba -=Time.deltaTime;
-		Debug.Log ("TIMER"+ timerPrueba);		
+		timerPartido -=Time.deltaTime;
+		Debug.Log ("TIMER"+ timerPartido);		
 		
 		if(isDiableOnFire){
-			numberDiable += Time.deltaTime;
+			timerDiable += Time.deltaTime;
 			// The burning devil stays on screen for 4 seconds, then is removed and may spawn
 			// again.
-			if(numberDiable>4){
-				numberDiable = 0;
+			if(timerDiable>4){
+				timerDiable = 0;
 				isDiableOnFire = false;
 				isDiable = false;
 				Destroy(diableMove);
@@ -172,12 +172,12 @@ public class colisionBox : MonoBehaviour {
 				numberCapgros = 0;
 			}
 		}
-		if(timerPrueba < 0)
+		if(timerPartido < 0)
 				Application.LoadLevel("GameOver");
 		
 		//ENCENEM OBJECTE
-		randomFloat+=0.1f;
-		if (Random.Range (10, 100) < randomFloat) {
+		spawnChance+=0.1f;
+		if (Random.Range (10, 100) < spawnChance) {
 			// Pick one of five figures, 0 to 4. If that figure is already active, nothing spawns
 			// but the chance still resets.
 			int objet = Random.Range(0,5);
@@ -239,7 +239,7 @@ public class colisionBox : MonoBehaviour {
 				}
 				
 			}
-			randomFloat = 0;
+			spawnChance = 0;
 		}
 		
 		//POR CADA TOC LO DESTRUIMOS I CREEM NOU PETARD
@@ -312,7 +312,7 @@ public class colisionBox : MonoBehaviour {
 							diableMove.transform.position = ultimaPosicio;
 							iTween.RotateBy(diableMove,iTween.Hash("y",0.1f,"time",1,"easeType","easeInOutBack","loopType","pingPong"));
 							isDiableOnFire = true;
-							numberDiable = 0;
+							timerDiable = 0;
 							totalPoints+=1500;
 						} 
 						else if(hit.collider.name.Equals("capgros_"+numberCapgros)
@@ -453,7 +453,7 @@ public class colisionBox : MonoBehaviour {
 				else {
 					isRobafaves = false;
 					Destroy(robafavesMove);
-					randomFloat = 0;
+					spawnChance = 0;
 					numberRobafaves = 0;
 				}
 			}
@@ -465,7 +465,7 @@ public class colisionBox : MonoBehaviour {
 				else {
 					isFarras = false;
 					Destroy(farrasMove);
-					randomFloat = 0;
+					spawnChance = 0;
 					numberFarras = 0;
 				}
 			}
@@ -477,7 +477,7 @@ public class colisionBox : MonoBehaviour {
 				else {
 					isDiana = false;
 					Destroy(dianaMove);
-					randomFloat = 0;
+					spawnChance = 0;
 					numberDiana = 0;
 				}
 			}
