@@ -50,7 +50,7 @@ public class Tutorial : MonoBehaviour {
 		
 		// Input.GetMouseButton stays true while held, so without the 0.5 second gap one touch
 		// would skip several steps.
-		if (Input.GetMouseButton(0) && !(timerTutorial <= 0.5f)){
+		if (Input.GetMouseButton(0) && timerTutorial > 0.5f){
 			stateTutorial ++;
 			timerTutorial = 0;
 			// After the fourth screen the state reaches 4 and the game scene loads. OnGUI draws

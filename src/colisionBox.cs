@@ -316,7 +316,7 @@ public class colisionBox : MonoBehaviour {
 							totalPoints+=1500;
 						} 
 						else if(hit.collider.name.Equals("capgros_"+numberCapgros)
-							&& 	!(timerCapgros <= 0.5f) && !isCapgrosFinish){
+							&& 	timerCapgros > 0.5f && !isCapgrosFinish){
 							Vector3 ultimaPosicio = (capgrossos[numberCapgros] as GameObject).transform.position;
 							GameObject temp = null;
 							// Figures 0 to 2 add a plain figure 5 units higher. The fourth tap
